@@ -37,17 +37,18 @@ public class ControlTests {
     [Fact]
     public void LevelNodeSorterSortsTheChildrenOfEachRoot() {
         using (var tree = new TreeView()) {
-            TreeNode a = Root(tree, "b"), b = Root(tree, "a");
+            Root(tree, "b");
+            Root(tree, "a");
             tree.TreeViewNodeSorter = new LevelNodeSorter(1);
-            Assert.Equal(new[] { "apple", "pear", "plum" }, Texts(a));
-            Assert.Equal(new[] { "apple", "pear", "plum" }, Texts(b));
+            foreach (TreeNode root in tree.Nodes) Assert.Equal(new[] { "apple", "pear", "plum" }, Texts(root));
         }
     }
 
     [Fact]
     public void ChildNodesSorterSortsTheChildrenOfTheNamedRoot() {
         using (var tree = new TreeView()) {
-            TreeNode other = Root(tree, "fig"), kiwi = Root(tree, "kiwi");
+            Root(tree, "fig");
+            TreeNode kiwi = Root(tree, "kiwi");
             tree.TreeViewNodeSorter = new ChildNodesSorter("kiwi");
             Assert.Equal(new[] { "apple", "pear", "plum" }, Texts(kiwi));
         }
