@@ -8,16 +8,16 @@ namespace PelbeNex.Classes
     {
         public static List<Control> ControlsLoop(Control parent)
         {
-            var _controlList = new List<Control>();
-            _controlsLoop(parent, null, ref _controlList);
-            return _controlList;
+            var controlList = new List<Control>();
+            _controlsLoop(parent, null, ref controlList);
+            return controlList;
         }
 
         public static List<Control> ControlsLoop(Control parent, Type classType)
         {
-            var _controlList = new List<Control>();
-            _controlsLoop(parent, classType, ref _controlList);
-            return _controlList;
+            var controlList = new List<Control>();
+            _controlsLoop(parent, classType, ref controlList);
+            return controlList;
         }
 
         private static void _controlsLoop(Control parent, Type objectType, ref List<Control> controlList)
